@@ -5,7 +5,6 @@ using System.Linq;
 using UnityEngine.UI;
 public partial class CollisionDetect : MonoBehaviour 
 {
-	SoundEffects MSState;
 	/// <summary>
 	/// Steps the machine lid through sprites 2 and 3 at 0.5 s intervals, swaps the batter for the
 	/// finished waffle, then starts the timer.

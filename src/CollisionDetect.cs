@@ -9,9 +9,7 @@ using System.Text.RegularExpressions;//Regular Expression을 이용하기 위해
 
 public partial class CollisionDetect : MonoBehaviour
 {
-    SoundEffects MSState;
-    float tempLevel, tempFillAmount, tempFinalTime, tempPercent;
-    int milkGlassImageValue = 1;
+    float tempFinalTime;
 
     // Use this for initialization
     void Start()

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Plays the game through the host as a player does, in a fresh game each time: the
+/// static state of the game is put back as it was when the program started.</summary>
+class Play
+{
+	static readonly List<(FieldInfo field, object value)> start = Snapshot();
+	readonly StringWriter output = new StringWriter();
+	readonly Host host;
+	int read;
+
+	public Play(params string[] commands)
+	{
+		foreach (var (field, value) in start)
+			field.SetValue(null, value is Array a ? a.Clone() : value);
+		host = new Host(output);
+		foreach (string command in commands)
+			host.Execute(command);
+	}
+
+	static List<(FieldInfo, object)> Snapshot()
+	{
+		var fields = new List<(FieldInfo, object)>();
+		foreach (Type type in typeof(Host).Assembly.GetTypes())
+			if (!type.IsGenericTypeDefinition)
+				foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					if (!f.IsInitOnly && !f.IsLiteral)
+					{
+						object value = f.GetValue(null);
+						fields.Add((f, value is Array a ? a.Clone() : value));
+					}
+		return fields;
+	}
+
+	/// <summary>Runs the commands and gives back the lines printed since the last call.</summary>
+	public string[] Do(params string[] commands)
+	{
+		foreach (string command in commands)
+			host.Execute(command);
+		return Lines();
+	}
+
+	public string[] Lines()
+	{
+		string[] all = output.ToString().Split('\n').Select(l => l.TrimEnd('\r')).Where(l => l.Length > 0).ToArray();
+		string[] fresh = all.Skip(read).ToArray();
+		read = all.Length;
+		return fresh;
+	}
+
+	public string All { get { return output.ToString(); } }
+
+	/// <summary>The show line of one object.</summary>
+	public string Show(string name) { return Do("show " + name).Last(); }
+
+	public void Quit() { host.Quit(); }
+
+	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
+
+	public void NoErrors() { Assert.DoesNotContain("error:", All); }
+}
