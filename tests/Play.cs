@@ -63,6 +63,37 @@ class Play
 
 	public void Quit() { host.Quit(); }
 
+	/// <summary>A saved game with these coins and gems, as an earlier session of play leaves it.</summary>
+	public Play Saved(int coins, int gems)
+	{
+		PlayerPrefs.SetInt("TotalCoins", coins);
+		PlayerPrefs.SetInt("TotalGems", gems);
+		return this;
+	}
+
+	/// <summary>From the title to the level list of the category.</summary>
+	public string[] ToLevels(int category)
+	{
+		return Do("tap Play", "wait 1", "tap PrimaryLevel" + category, "wait 3");
+	}
+
+	/// <summary>Taps Unlock; the store answers unpaid. Then the test's own call of
+	/// PurchaseSuccessful with the item the store was asked for, as a paid store would make it.</summary>
+	public void BuyCategory2()
+	{
+		string asked = Do("tap Unlock").Single(l => l.StartsWith("purchase: "));
+		string item = asked.Split(' ')[1];
+		GameObject.Find("GameObject").GetComponent<SelectionScript>().PurchaseSuccessful(item);
+	}
+
+	/// <summary>The text a Text object shows.</summary>
+	public string Text(string name)
+	{
+		string line = Show(name);
+		int start = line.IndexOf("text=\"") + 6;
+		return line.Substring(start, line.IndexOf('"', start) - start);
+	}
+
 	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
 
 	public void NoErrors() { Assert.DoesNotContain("error:", All); }

@@ -235,10 +235,11 @@ static class Scenes
 		made["tableCoffeeMachine"].GetComponent<Button>().interactable = false;
 	}
 
-	/// <summary>The toaster, coffee, juice and waffle panels under SubGamePlays, all off.</summary>
+	/// <summary>The toaster, coffee, juice and waffle panels, all off, in the SubGamePlay that
+	/// TouchTools switches on and off; TouchTools finds SubGamePlays, around it, at all times.</summary>
 	static void SubGames()
 	{
-		GameObject sub = Make("SubGamePlays", 0, 0);
+		GameObject sub = Make("SubGamePlay", 0, 0, "", Make("SubGamePlays", 0, 0));
 		tools.SubGamePlay = sub;
 		tools.Gameplay = new GameObject[4];
 		string[] names = { "ToasterPanel", "CoffeePanel", "JuicePanel", "WafflePanel" };
