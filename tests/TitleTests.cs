@@ -1,4 +1,6 @@
 using System.Linq;
+using GssAdSdk;
+using UnityEngine;
 using Xunit;
 
 public class TitleTests
@@ -12,6 +14,45 @@ public class TitleTests
 		Assert.Contains("sound: buttonTap", lines);
 		Assert.DoesNotContain("scene: SelectionScreen", lines);
 		Assert.Contains("scene: SelectionScreen", play.Do("wait 0.2"));
+		play.NoErrors();
+	}
+
+	[Fact]
+	public void MusicPausesWhenTheSavedSettingIsOff()
+	{
+		Play play = new Play("tap Play", "wait 1", "tap SoundButton");
+		Assert.Equal(1, Play.Pref("Sound"));
+		play.Lines();
+		string[] title = play.Do("tap Home", "wait 0.5");
+		Assert.Contains("music: pause", title.SkipWhile(l => l != "scene: SplashScreen"));
+		Assert.DoesNotContain("music: play", title);
+		play.NoErrors();
+	}
+
+	[Fact]
+	public void LinksOpenTheirAddressesAfterTheClick()
+	{
+		Play play = new Play();
+		play.Lines();
+		Assert.DoesNotContain(play.Do("tap More", "tap RateUs"), l => l.StartsWith("url: "));
+		string[] lines = play.Do("tap Privacy", "wait 0.4");
+		Assert.Equal(3, lines.Count(l => l.StartsWith("url: http://")));
+		play.NoErrors();
+	}
+
+	[Fact]
+	public void InterstitialIsPolledUntilShownOnceAndTheSdkInitialisesEitherWay()
+	{
+		Play play = new Play();
+		string[] lines = play.Do("wait 5");
+		Assert.Equal(new[] { "ad: chartboost cache Default", "ad: chartboost show Default" }, lines.Where(l => l.StartsWith("ad: chartboost")));
+		SplashScript splash = GameObject.Find("GameObject").GetComponent<SplashScript>();
+		splash.NetworkCallFailure("offline");
+		Assert.True(TenlogixAds.tenlogixAdsSdk_initialized);
+		splash.NetworkCallSuccess("{}");
+		Assert.Equal(new[] { "ad: TenlogixAds init without data", "ad: TenlogixAds init with data" }, play.Lines());
+		play.Quit();
+		Assert.Contains("ad: TenlogixAds quit", play.Lines());
 		play.NoErrors();
 	}
 }

@@ -52,7 +52,11 @@ static class Scenes
 				case 'n': g.tag = "NotMove"; break;
 				case 'p': g.AddComponent<ParticleSystem>(); break;
 				case '0': g.transform.localScale = new Vector3(0, 0, 0); break;
-				case 'P': Tween(g.AddComponent<TweenPosition>(), UITweener.Style.PingPong, 1); break;
+				case 'P':
+					TweenPosition hint = Tween(g.AddComponent<TweenPosition>(), UITweener.Style.PingPong, 1);
+					hint.from = new Vector3(x, y);
+					hint.to = new Vector3(x, y - 16);
+					break;
 			}
 		}
 		made[name] = g;
