@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -17,12 +16,7 @@ public class KitchenTests
 		return play;
 	}
 
-	static float Fill(Play play)
-	{
-		string line = play.Show("loadingbar");
-		int start = line.IndexOf(" fill=") + 6;
-		return float.Parse(line.Substring(start).Split(' ')[0], CultureInfo.InvariantCulture);
-	}
+	static float Fill(Play play) { return play.Number("loadingbar", "fill"); }
 
 	static void Run(Play play, string recipe)
 	{
@@ -127,7 +121,7 @@ public class KitchenTests
 		Assert.Contains("image=on", play.Show("untoasedBread"));
 		play.Do("drag handle 0 -650", "wait 3");
 		Assert.Contains("scale=(0.5, 0.5, 0.5)", play.Show("timer"));
-		Assert.InRange(Fill(play, "greenImage"), 0.1f, 0.5f);
+		Assert.InRange(play.Number("greenImage", "fill"), 0.1f, 0.5f);
 		play.Do("wait 10");
 		Assert.Contains("image=off", play.Show("untoasedBread"));
 		Assert.Contains("alpha=1", play.Show("toasedBread"));
@@ -137,12 +131,6 @@ public class KitchenTests
 		Assert.Contains("image=on", play.Show("bread"));
 		Assert.Contains("tag=Untagged", play.Show("tableButter"));
 		play.NoErrors();
-	}
-
-	static float Fill(Play play, string name)
-	{
-		string line = play.Show(name);
-		return float.Parse(line.Substring(line.IndexOf(" fill=") + 6).Split(' ')[0], CultureInfo.InvariantCulture);
 	}
 
 	[Fact]

@@ -57,4 +57,102 @@ public class LunchTests
 		}
 		play.NoErrors();
 	}
+
+	/// <summary>A lunch level opened from the level list, behind the store's lock by the test's own purchase.</summary>
+	static Play Lunch(int level)
+	{
+		Play play = new Play().Saved(1000, 1000);
+		play.Do("tap Play", "wait 1");
+		play.BuyCategory2();
+		play.Do("tap PrimaryLevel2", "wait 3", "tap level_" + level, "wait 0.1");
+		return play;
+	}
+
+	static void Run(Play play, string recipe)
+	{
+		foreach (string step in recipe.Split(' '))
+			play.Do(Steps[step]);
+	}
+
+	[Fact]
+	public void JuiceIsChosenMadeThrownAwayAndServed()
+	{
+		Play play = Lunch(9);
+		Assert.Contains("ignored: tap tableJuiceMachine (not interactable)", play.Do("tap tableJuiceMachine"));
+		Run(play, "waffle berry cake");
+		play.Do("tap tableJuiceMachine", "wait 1.5", "tap juice_1", "wait 0.6");
+		Assert.Contains("interactable=off", play.Show("juice_3"));
+		Assert.Contains("particles=on", play.Show("juice1Particles"));
+		Assert.Contains("sprite=1_1 ", play.Show("juiceImage"));
+		play.Do("wait 3");
+		Assert.Contains("sprite=1_7 ", play.Show("juiceImage"));
+		Assert.Contains("particles=off", play.Show("juice1Particles"));
+		play.Do("wait 0.5", "tap Dustbin");
+		Assert.Contains("image=off", play.Show("juiceImage"));
+		Assert.Contains("interactable=on", play.Show("juice_3"));
+		Assert.Contains("interactable=off", play.Show("juiceDoneButton"));
+		play.Do("tap juice_3", "wait 4.5", "tap juiceDoneButton", "wait 2");
+		Assert.Contains("image=on sprite=glass_3 ", play.Show("juiceGlass"));
+		Assert.Contains("active=off", play.Show("JuicePanel"));
+		Assert.Contains("interactable=on", play.Show("tableCoffeeMachine"));
+		play.NoErrors();
+	}
+
+	[Fact]
+	public void WaffleIsFilledClosedTimedOpenedAndServed()
+	{
+		Assert.Contains("ignored: tap tableWaffleMachine (not interactable)", Lunch(5).Do("tap tableWaffleMachine"));
+		Play play = Lunch(6);
+		play.Do("tap tableWaffleMachine", "wait 1.5", "drag jug jugCollider", "wait 3");
+		Assert.Contains("particles=on", play.Show("waffleJugParticles"));
+		Assert.InRange(play.Number("rawCream", "alpha"), 0.3f, 0.7f);
+		play.Do("wait 7.7");
+		Assert.Contains("sprite=waffle_machine_sprite_3 ", play.Show("waffleMachineTop"));
+		Assert.Contains("sprite=final_waffle ", play.Do("wait 0.5", "show rawCream").Last());
+		play.Do("wait 6");
+		Assert.Contains("scale=(0.5, 0.5, 0.5)", play.Show("timer"));
+		Assert.InRange(play.Number("greenImage", "fill"), 0.2f, 0.8f);
+		play.Do("wait 7");
+		Assert.Contains("sprite=waffle_machine_sprite_1 ", play.Show("waffleMachineTop"));
+		play.Do("wait 3");
+		Assert.Contains("active=off", play.Show("WafflePanel"));
+		Assert.Contains("image=on", play.Show("waffleSlab"));
+		Assert.Contains("tag=Untagged", play.Show("tableOilJugGp2"));
+		play.NoErrors();
+	}
+
+	[Theory]
+	[InlineData(3, "bun", "tablePatty", "patty", "tableNuggets", "nuggets", "tableBacon")]
+	[InlineData(5, "", "tableBeans", "beans bun", "tablePatty", "patty", "tableNuggets")]
+	public void EachOilPourFreesTheNextPanItem(int level, string before1, string freed1, string before2, string freed2, string before3, string freed3)
+	{
+		Play play = Lunch(level);
+		foreach (var (before, freed) in new[] { (before1, freed1), (before2, freed2), (before3, freed3) })
+		{
+			if (before.Length > 0)
+				Run(play, before);
+			Assert.Contains("tag=NotMove", play.Show(freed));
+			Run(play, "oil");
+			Assert.Contains("tag=Untagged", play.Show(freed));
+		}
+		play.NoErrors();
+	}
+
+	[Fact]
+	public void NuggetsTakeTheFirstPanSlotBeforeTheSecond()
+	{
+		Play play = Lunch(1);
+		Run(play, "bun oil patty oil");
+		play.Do("drag tableNuggets panNugget2", "wait 0.5");
+		Assert.Contains("image=off", play.Show("panNugget2"));
+		Assert.Contains("tag=Untagged", play.Show("tableNuggets"));
+		play.Do("drag tableNuggets panNugget1", "wait 0.5");
+		Assert.Contains("image=on", play.Show("panNugget1"));
+		Assert.Contains("particles=off", play.Show("cookingParticles"));
+		play.Do("drag tableNuggets panNugget2", "wait 0.5");
+		Assert.Contains("image=on", play.Show("panNugget2"));
+		Assert.Contains("tag=NotMove", play.Show("tableNuggets"));
+		Assert.Contains("particles=on", play.Show("cookingParticles"));
+		play.NoErrors();
+	}
 }

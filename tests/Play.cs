@@ -86,6 +86,14 @@ class Play
 		GameObject.Find("GameObject").GetComponent<SelectionScript>().PurchaseSuccessful(item);
 	}
 
+	/// <summary>A number the show line of an object gives, such as its fill or alpha.</summary>
+	public float Number(string name, string field)
+	{
+		string line = Show(name);
+		int start = line.IndexOf(" " + field + "=") + field.Length + 2;
+		return float.Parse(line.Substring(start).Split(' ')[0], System.Globalization.CultureInfo.InvariantCulture);
+	}
+
 	/// <summary>The text a Text object shows.</summary>
 	public string Text(string name)
 	{
