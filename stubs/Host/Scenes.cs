@@ -240,10 +240,11 @@ static class Scenes
 	}
 
 	/// <summary>The toaster, coffee, juice and waffle panels, all off, in the SubGamePlay that
-	/// TouchTools switches on and off; TouchTools finds SubGamePlays, around it, at all times.</summary>
+	/// TouchTools switches on and off; TouchTools finds SubGamePlays, around it, at all times.
+	/// They lie above the kitchen, so that no collider of a panel meets one of the table.</summary>
 	static void SubGames()
 	{
-		GameObject sub = Make("SubGamePlay", 0, 0, "", Make("SubGamePlays", 0, 0));
+		GameObject sub = Make("SubGamePlay", 0, 0, "", Make("SubGamePlays", 0, 1000));
 		tools.SubGamePlay = sub;
 		tools.Gameplay = new GameObject[4];
 		string[] names = { "ToasterPanel", "CoffeePanel", "JuicePanel", "WafflePanel" };
@@ -415,7 +416,9 @@ static class Scenes
 	}
 
 	static readonly string[] Utensils = { "Jug", "Glass2", "Pan", "Plate1", "Plate2", "Spoon2", "Cup1", "Cup2", "Glass1", "Spoon1" };
-	// Where each washed utensil sits in the sink, as TouchTools puts it back there.
+	// Where each utensil snaps into the sink, with its washed image and sponge target under it;
+	// the script gives pairs of utensils the same spot, so those wait there on top of each other.
+	// Nothing reacts to their contacts with each other or with the sink.
 	static readonly float[,] InSink = { { 16, 10 }, { 6, -29 }, { 30, -35 }, { 8, -52 }, { 8, -52 }, { 16, -60 }, { 16, -38 }, { 16, -38 }, { 6, -29 }, { 16, -60 } };
 
 	static void DishWashing()
