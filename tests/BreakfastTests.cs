@@ -41,18 +41,7 @@ public class BreakfastTests
 		Play play = new Play().Saved(1000, 1000);
 		play.ToLevels(1);
 		play.Do("tap level_1", "wait 1");
-		for (int level = 1; level <= 10; level++)
-		{
-			int coins = Play.Pref("TotalCoins");
-			string[] recipe = Levels[level - 1].recipe.Split(' ');
-			foreach (string step in recipe.Take(recipe.Length - 1))
-				Assert.DoesNotContain("log: Complete", play.Do(Steps[step]));
-			string[] end = play.Do(Steps[recipe.Last()]).Concat(play.Do("wait 4")).ToArray();
-			Assert.True(end.Contains("log: Complete"), "level " + level + " did not complete:\n" + play.All);
-			Assert.Equal(coins + Levels[level - 1].coins, Play.Pref("TotalCoins"));
-			if (level < 10)
-				Assert.Contains("scene: GamePlay1", play.Do("tap NextButton", "wait 1"));
-		}
+		play.Levels(Levels, Steps, "scene: GamePlay1");
 		play.NoErrors();
 	}
 }

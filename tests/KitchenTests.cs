@@ -18,12 +18,6 @@ public class KitchenTests
 
 	static float Fill(Play play) { return play.Number("loadingbar", "fill"); }
 
-	static void Run(Play play, string recipe)
-	{
-		foreach (string step in recipe.Split(' '))
-			play.Do(BreakfastTests.Steps[step]);
-	}
-
 	[Theory]
 	[InlineData(1, "tableWater tableEggs")]
 	[InlineData(2, "tableWater")]
@@ -138,7 +132,7 @@ public class KitchenTests
 	{
 		Play play = Breakfast(7);
 		Assert.Contains("ignored: tap tableCoffeeMachine (not interactable)", play.Do("tap tableCoffeeMachine"));
-		Run(play, "toast butter");
+		play.Run(BreakfastTests.Steps, "toast butter");
 		Assert.Contains("active=on", play.Do("tap tableCoffeeMachine", "wait 1.5", "show CoffeePanel").Last());
 		play.Do("drag glass1Coffee machineBottom", "wait 0.5", "hold handle 90");
 		Assert.Contains("particles=off", play.Show("coffeeParticles"));
@@ -158,7 +152,7 @@ public class KitchenTests
 	static void PlaySeven(Play play, int idle)
 	{
 		play.Do("wait " + idle);
-		Run(play, "toast butter coffee");
+		play.Run(BreakfastTests.Steps, "toast butter coffee");
 		play.Do("wait 4");
 	}
 
@@ -190,7 +184,7 @@ public class KitchenTests
 	public void NextLevelIsPaidAndLoadedOrAsksForCoins()
 	{
 		Play rich = Breakfast(3);
-		Run(rich, "toast butter glass milkGlass");
+		rich.Run(BreakfastTests.Steps, "toast butter glass milkGlass");
 		rich.Do("wait 4");
 		int coins = Play.Pref("TotalCoins");
 		Assert.Contains("scene: GamePlay1", rich.Do("tap NextButton", "wait 0.1"));
@@ -200,7 +194,7 @@ public class KitchenTests
 		Play poor = new Play();
 		poor.ToLevels(1);
 		poor.Do("tap level_3", "wait 0.1");
-		Run(poor, "toast butter glass milkGlass");
+		poor.Run(BreakfastTests.Steps, "toast butter glass milkGlass");
 		poor.Do("wait 4");
 		Assert.Equal(20, Play.Pref("TotalCoins"));
 		Assert.DoesNotContain("scene: GamePlay1", poor.Do("tap NextButton", "wait 1"));

@@ -43,18 +43,7 @@ public class LunchTests
 		play.Do("tap Play", "wait 1");
 		play.BuyCategory2();
 		play.Do("tap PrimaryLevel2", "wait 3", "tap level_1", "wait 1");
-		for (int level = 1; level <= 10; level++)
-		{
-			int coins = Play.Pref("TotalCoins");
-			string[] recipe = Levels[level - 1].recipe.Split(' ');
-			foreach (string step in recipe.Take(recipe.Length - 1))
-				Assert.DoesNotContain("log: Complete", play.Do(Steps[step]));
-			string[] end = play.Do(Steps[recipe.Last()]).Concat(play.Do("wait 4")).ToArray();
-			Assert.True(end.Contains("log: Complete"), "level " + level + " did not complete:\n" + play.All);
-			Assert.Equal(coins + Levels[level - 1].coins, Play.Pref("TotalCoins"));
-			if (level < 10)
-				Assert.Contains("scene: GamePlay3", play.Do("tap NextButton", "wait 1"));
-		}
+		play.Levels(Levels, Steps, "scene: GamePlay3");
 		play.NoErrors();
 	}
 
@@ -68,18 +57,12 @@ public class LunchTests
 		return play;
 	}
 
-	static void Run(Play play, string recipe)
-	{
-		foreach (string step in recipe.Split(' '))
-			play.Do(Steps[step]);
-	}
-
 	[Fact]
 	public void JuiceIsChosenMadeThrownAwayAndServed()
 	{
 		Play play = Lunch(9);
 		Assert.Contains("ignored: tap tableJuiceMachine (not interactable)", play.Do("tap tableJuiceMachine"));
-		Run(play, "waffle berry cake");
+		play.Run(Steps, "waffle berry cake");
 		play.Do("tap tableJuiceMachine", "wait 1.5", "tap juice_1", "wait 0.6");
 		Assert.Contains("interactable=off", play.Show("juice_3"));
 		Assert.Contains("particles=on", play.Show("juice1Particles"));
@@ -130,9 +113,9 @@ public class LunchTests
 		foreach (var (before, freed) in new[] { (before1, freed1), (before2, freed2), (before3, freed3) })
 		{
 			if (before.Length > 0)
-				Run(play, before);
+				play.Run(Steps, before);
 			Assert.Contains("tag=NotMove", play.Show(freed));
-			Run(play, "oil");
+			play.Run(Steps, "oil");
 			Assert.Contains("tag=Untagged", play.Show(freed));
 		}
 		play.NoErrors();
@@ -142,7 +125,7 @@ public class LunchTests
 	public void NuggetsTakeTheFirstPanSlotBeforeTheSecond()
 	{
 		Play play = Lunch(1);
-		Run(play, "bun oil patty oil");
+		play.Run(Steps, "bun oil patty oil");
 		play.Do("drag tableNuggets panNugget2", "wait 0.5");
 		Assert.Contains("image=off", play.Show("panNugget2"));
 		Assert.Contains("tag=Untagged", play.Show("tableNuggets"));

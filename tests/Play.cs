@@ -86,6 +86,31 @@ class Play
 		GameObject.Find("GameObject").GetComponent<SelectionScript>().PurchaseSuccessful(item);
 	}
 
+	/// <summary>Plays the steps of a recipe, each by its moves.</summary>
+	public void Run(Dictionary<string, string[]> steps, string recipe)
+	{
+		foreach (string step in recipe.Split(' '))
+			Do(steps[step]);
+	}
+
+	/// <summary>Plays ten levels in a row from the first, each by its recipe: it must complete
+	/// only after its last step, earning its coins, and Next must load the following one.</summary>
+	public void Levels((string recipe, int coins)[] levels, Dictionary<string, string[]> steps, string scene)
+	{
+		for (int level = 1; level <= levels.Length; level++)
+		{
+			int coins = Pref("TotalCoins");
+			string[] recipe = levels[level - 1].recipe.Split(' ');
+			foreach (string step in recipe.Take(recipe.Length - 1))
+				Assert.DoesNotContain("log: Complete", Do(steps[step]));
+			string[] end = Do(steps[recipe.Last()]).Concat(Do("wait 4")).ToArray();
+			Assert.True(end.Contains("log: Complete"), "level " + level + " did not complete:\n" + All);
+			Assert.Equal(coins + levels[level - 1].coins, Pref("TotalCoins"));
+			if (level < levels.Length)
+				Assert.Contains(scene, Do("tap NextButton", "wait 1"));
+		}
+	}
+
 	/// <summary>A number the show line of an object gives, such as its fill or alpha.</summary>
 	public float Number(string name, string field)
 	{
