@@ -86,11 +86,9 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		internal bool playing;
+		public void Play() { Engine.Current.Print("music: play"); }
 
-		public void Play() { playing = true; Engine.Current.Print("music: play"); }
-
-		public void Pause() { playing = false; Engine.Current.Print("music: pause"); }
+		public void Pause() { Engine.Current.Print("music: pause"); }
 
 		public void PlayOneShot(AudioClip clip) { Engine.Current.Print("sound: " + (clip == null ? "none" : clip.name)); }
 	}
