@@ -150,13 +150,13 @@ public class SelectionScript : MonoBehaviour, IinAppPurchaseEvents
             LevelsCategory[1].SetActive(true);
 
             if (StaticVariables.MainLevel == 1)
-                for (int i = 1; i < 10; i++)
+                for (int i = 1; i <= 10; i++)
                     for (int j = 0; j < StaticVariables.SelectionScreenStarArray1[i - 1]; j++)
                         GameObject.Find("level_" + i).transform.GetChild(j).GetComponent<UnityEngine.UI.Image>().enabled = true;
 
 
             if (StaticVariables.MainLevel == 2)
-                for (int i = 1; i < 10; i++)
+                for (int i = 1; i <= 10; i++)
                     for (int j = 0; j < StaticVariables.SelectionScreenStarArray2[i - 1]; j++)
                         GameObject.Find("level_" + i).transform.GetChild(j).GetComponent<UnityEngine.UI.Image>().enabled = true;
         }

@@ -165,7 +165,7 @@ static class Scenes
 		{
 			GameObject level = Make("level_" + i, 150 * ((i - 1) % 5) - 300, i <= 5 ? 100 : -100, "ib", levels);
 			for (int star = 1; star <= 3; star++)
-				Make("star" + star, 30 * star - 60, -40, "h", level);
+				Make(level.name + "_star" + star, 30 * star - 60, -40, "h", level);
 			int number = i;
 			Click(level.name, () => selection.SecondaryCategoryClicked(number));
 		}
