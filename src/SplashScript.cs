@@ -125,7 +125,7 @@ public class SplashScript : GSSNetworkHandlerDelegate
             {
                 if (!TenlogixAds.tenlogixAdsSdk_initialized)
                 {
-
+                    TenlogixAds.fetchData(this);
                 }
 
             }

@@ -1,5 +1,4 @@
 using System.Linq;
-using GssAdSdk;
 using UnityEngine;
 using Xunit;
 
@@ -41,16 +40,15 @@ public class TitleTests
 	}
 
 	[Fact]
-	public void InterstitialIsPolledUntilShownOnceAndTheSdkInitialisesEitherWay()
+	public void InterstitialIsPolledUntilShownOnceAndTheSdkInitialisesOnceEitherWay()
 	{
 		Play play = new Play();
-		string[] lines = play.Do("wait 5");
-		Assert.Equal(new[] { "ad: chartboost cache Default", "ad: chartboost show Default" }, lines.Where(l => l.StartsWith("ad: chartboost")));
-		SplashScript splash = GameObject.Find("GameObject").GetComponent<SplashScript>();
-		splash.NetworkCallFailure("offline");
-		Assert.True(TenlogixAds.tenlogixAdsSdk_initialized);
-		splash.NetworkCallSuccess("{}");
-		Assert.Equal(new[] { "ad: TenlogixAds init without data", "ad: TenlogixAds init with data" }, play.Lines());
+		Assert.Equal(new[] { "ad: TenlogixAds init without data" }, play.Lines().Where(l => l.StartsWith("ad: TenlogixAds")));
+		string[] lines = play.Do("wait 5", "tap Play", "wait 1", "tap Home", "wait 1");
+		Assert.Equal(new[] { "ad: chartboost cache Default", "ad: chartboost show Default" }, lines.TakeWhile(l => l != "scene: SelectionScreen").Where(l => l.StartsWith("ad: chartboost")));
+		Assert.DoesNotContain(lines, l => l.StartsWith("ad: TenlogixAds"));
+		GameObject.Find("GameObject").GetComponent<SplashScript>().NetworkCallSuccess("{}");
+		Assert.Equal(new[] { "ad: TenlogixAds init with data" }, play.Lines());
 		play.Quit();
 		Assert.Contains("ad: TenlogixAds quit", play.Lines());
 		play.NoErrors();

@@ -24,6 +24,13 @@ namespace GssAdSdk
 			Engine.Current.Print("ad: TenlogixAds init " + (data == null ? "without data" : "with data"));
 		}
 
+		/// <summary>Asks the SDK's server for its data. The server is not here, so the delegate
+		/// hears of a failure, as with no network.</summary>
+		public static void fetchData(GSSNetworkHandlerDelegate handler)
+		{
+			handler.NetworkCallFailure("no network");
+		}
+
 		public static void onApplicationQuit() { Engine.Current.Print("ad: TenlogixAds quit"); }
 	}
 
