@@ -17,14 +17,19 @@ class Play
 	readonly Host host;
 	int read;
 
-	public Play(params string[] commands)
+	public Play(params string[] commands) : this(null, commands) { }
+
+	Play(string save, string[] commands)
 	{
 		foreach (var (field, value) in start)
 			field.SetValue(null, value is Array a ? a.Clone() : value);
-		host = new Host(output);
+		host = new Host(output, save);
 		foreach (string command in commands)
 			host.Execute(command);
 	}
+
+	/// <summary>A game that keeps its PlayerPrefs in the file, as the program started by the README does.</summary>
+	public static Play SavedIn(string file) { return new Play(file, new string[0]); }
 
 	static List<(FieldInfo, object)> Snapshot()
 	{

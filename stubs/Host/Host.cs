@@ -15,10 +15,12 @@ public sealed class Host
 	/// <summary>How far the pointer moves in one frame of a drag.</summary>
 	const float DragStep = 5;
 	readonly Engine engine;
+	/// <summary>The file that keeps the PlayerPrefs from one start to the next; null keeps them in memory.</summary>
+	readonly string savePath;
 
 	public static int Main()
 	{
-		Host host = new Host(Console.Out);
+		Host host = new Host(Console.Out, "PlayerPrefs.txt");
 		string line;
 		while ((line = Console.In.ReadLine()) != null)
 			host.Execute(line);
@@ -26,17 +28,28 @@ public sealed class Host
 		return 0;
 	}
 
-	/// <summary>Starts the game at build index 0.</summary>
-	public Host(TextWriter output)
+	/// <summary>Reads the saved PlayerPrefs, one key=value a line, and starts the game at build index 0.</summary>
+	public Host(TextWriter output, string savePath = null)
 	{
 		engine = new Engine(output, BuildList, Scenes.Build);
 		Engine.Current = engine;
+		this.savePath = savePath;
+		if (savePath != null && File.Exists(savePath))
+			foreach (string pair in File.ReadAllLines(savePath))
+				if (pair.IndexOf('=') > 0)
+					engine.prefs[pair.Substring(0, pair.IndexOf('='))] = pair.Substring(pair.IndexOf('=') + 1);
 		engine.LoadNow(BuildList[0]);
 		engine.StartNew();
 	}
 
-	/// <summary>At the end of input the application quits: OnApplicationQuit goes to every behaviour.</summary>
-	public void Quit() { engine.Quit(); }
+	/// <summary>At the end of input the application quits: OnApplicationQuit goes to every behaviour,
+	/// then the PlayerPrefs are written back.</summary>
+	public void Quit()
+	{
+		engine.Quit();
+		if (savePath != null)
+			File.WriteAllLines(savePath, engine.prefs.Select(pair => pair.Key + "=" + pair.Value));
+	}
 
 	public void Execute(string line)
 	{
