@@ -21,6 +21,9 @@ public class DishWashingTests
 	public void UtensilIsSoapedScrubbedRinsedAndBasketedForAGem()
 	{
 		Play play = Washing();
+		string atRest = play.Show("jugWashing");
+		play.Do("drag jugWashing 0 -200", "wait 0.5");
+		Assert.Equal(atRest, play.Show("jugWashing"));
 		play.Do("drag jugWashing sink", "wait 0.5");
 		Assert.Contains("pos=(16, 10, 0)", play.Show("jugWashing"));
 		Assert.Contains("image=on", play.Show("washedJug"));

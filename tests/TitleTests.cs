@@ -54,3 +54,17 @@ public class TitleTests
 		play.NoErrors();
 	}
 }
+
+public class HostTests
+{
+	[Fact]
+	public void ALineWithAMissingOrBadArgumentIsIgnoredAndTheGameGoesOn()
+	{
+		Play play = new Play();
+		play.Lines();
+		string[] lines = play.Do("tap", "wait soon");
+		Assert.Equal(new[] { "ignored: tap (missing or bad argument)", "ignored: wait soon (missing or bad argument)" }, lines);
+		Assert.Contains("scene: SelectionScreen", play.Do("tap Play", "wait 1"));
+		play.NoErrors();
+	}
+}

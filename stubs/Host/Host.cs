@@ -58,15 +58,22 @@ public sealed class Host
 		if (words.Length == 0)
 			return;
 		engine.StartNew();
-		switch (words[0])
+		try
 		{
-			case "tap": Tap(words[1]); break;
-			case "hold": Hold(words[1], int.Parse(words[2])); break;
-			case "drag": Drag(words); break;
-			case "wait": Frames(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
-			case "show": foreach (string name in words.Skip(1)) engine.Print(Show(name)); break;
-			case "prefs": foreach (var pair in engine.prefs.OrderBy(p => p.Key, StringComparer.Ordinal)) engine.Print("pref: " + pair.Key + "=" + pair.Value); break;
-			default: engine.Print("ignored: unknown command " + words[0]); break;
+			switch (words[0])
+			{
+				case "tap": Tap(words[1]); break;
+				case "hold": Hold(words[1], int.Parse(words[2])); break;
+				case "drag": Drag(words); break;
+				case "wait": Frames(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
+				case "show": foreach (string name in words.Skip(1)) engine.Print(Show(name)); break;
+				case "prefs": foreach (var pair in engine.prefs.OrderBy(p => p.Key, StringComparer.Ordinal)) engine.Print("pref: " + pair.Key + "=" + pair.Value); break;
+				default: engine.Print("ignored: unknown command " + words[0]); break;
+			}
+		}
+		catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException)
+		{
+			engine.Print("ignored: " + line.Trim() + " (missing or bad argument)");
 		}
 	}
 

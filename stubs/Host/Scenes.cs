@@ -419,6 +419,8 @@ static class Scenes
 	// Where each utensil snaps into the sink, with its washed image and sponge target under it;
 	// the script gives pairs of utensils the same spot, so those wait there on top of each other.
 	// Nothing reacts to their contacts with each other or with the sink.
+	// Where each utensil starts in Utensils: the place that TouchTools.EndDrag returns it to.
+	static readonly float[,] AtRest = { { 14, 88 }, { -97, 48 }, { -18, -45 }, { -19, -34 }, { -71, -49 }, { -94, -34 }, { -67, -32 }, { 23, -82 }, { -89, -105 }, { -23, -148 } };
 	static readonly float[,] InSink = { { 16, 10 }, { 6, -29 }, { 30, -35 }, { 8, -52 }, { 8, -52 }, { 16, -60 }, { 16, -38 }, { 16, -38 }, { 6, -29 }, { 16, -60 } };
 
 	static void DishWashing()
@@ -434,7 +436,7 @@ static class Scenes
 		for (int i = 0; i < Utensils.Length; i++)
 		{
 			string name = Utensils[i].Substring(0, 1).ToLower() + Utensils[i].Substring(1);
-			Make(name + "Washing", 45 * (i % 5) - 90, i < 5 ? 40 : -30, "id", utensils);
+			Make(name + "Washing", AtRest[i, 0], AtRest[i, 1], "id", utensils);
 			Make("washed" + Utensils[i], InSink[i, 0], InSink[i, 1], "hdn", sink);
 			Make(name + "SpongeCollider", InSink[i, 0], InSink[i, 1], "xo", sink);
 			GameObject bubbles = Make("jhaag" + Utensils[i], InSink[i, 0], InSink[i, 1], "", sink);
