@@ -35,9 +35,9 @@ public sealed class Host
 		Engine.Current = engine;
 		this.savePath = savePath;
 		if (savePath != null && File.Exists(savePath))
-			foreach (string pair in File.ReadAllLines(savePath))
-				if (pair.IndexOf('=') > 0)
-					engine.prefs[pair.Substring(0, pair.IndexOf('='))] = pair.Substring(pair.IndexOf('=') + 1);
+			foreach (string[] pair in File.ReadAllLines(savePath).Select(l => l.Split('=', 2)))
+				if (pair.Length == 2 && pair[0].Length > 0)
+					engine.prefs[pair[0]] = pair[1];
 		engine.LoadNow(BuildList[0]);
 		engine.StartNew();
 	}

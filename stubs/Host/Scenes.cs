@@ -416,11 +416,11 @@ static class Scenes
 	}
 
 	static readonly string[] Utensils = { "Jug", "Glass2", "Pan", "Plate1", "Plate2", "Spoon2", "Cup1", "Cup2", "Glass1", "Spoon1" };
+	// Where each utensil starts in Utensils: the place that TouchTools.EndDrag returns it to.
+	static readonly float[,] AtRest = { { 14, 88 }, { -97, 48 }, { -18, -45 }, { -19, -34 }, { -71, -49 }, { -94, -34 }, { -67, -32 }, { 23, -82 }, { -89, -105 }, { -23, -148 } };
 	// Where each utensil snaps into the sink, with its washed image and sponge target under it;
 	// the script gives pairs of utensils the same spot, so those wait there on top of each other.
 	// Nothing reacts to their contacts with each other or with the sink.
-	// Where each utensil starts in Utensils: the place that TouchTools.EndDrag returns it to.
-	static readonly float[,] AtRest = { { 14, 88 }, { -97, 48 }, { -18, -45 }, { -19, -34 }, { -71, -49 }, { -94, -34 }, { -67, -32 }, { 23, -82 }, { -89, -105 }, { -23, -148 } };
 	static readonly float[,] InSink = { { 16, 10 }, { 6, -29 }, { 30, -35 }, { 8, -52 }, { 8, -52 }, { 16, -60 }, { 16, -38 }, { 16, -38 }, { 6, -29 }, { 16, -60 } };
 
 	static void DishWashing()
