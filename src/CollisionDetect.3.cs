@@ -332,6 +332,7 @@ public partial class CollisionDetect : MonoBehaviour {
 		MSState.audioClipSound (7, 0);
 		GameObject.Find ("cornParticle").GetComponent<ParticleSystem> ().Play ();
 		yield return new WaitForSeconds (2.5f);
+		GameObject.Find ("cornParticle").GetComponent<ParticleSystem> ().Stop ();
 		image.GetComponent<Image> ().enabled = true;
 		yield return new WaitForSeconds (0.5f);
 		image.GetComponent<Image> ().sprite = Resources.Load<Sprite>("Gameplay/cornflakes/cornflakes_2");

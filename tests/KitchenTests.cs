@@ -104,6 +104,18 @@ public class KitchenTests
 	}
 
 	[Fact]
+	public void CornflakesStopPouringWhenTheBoxIsPutBack()
+	{
+		Play play = Breakfast(5);
+		play.Run(BreakfastTests.Steps, "bowl");
+		play.Do("drag tableCornFlakes cornCollider", "wait 1");
+		Assert.Contains("particles=on", play.Show("cornParticle"));
+		play.Do("wait 5");
+		Assert.Contains("particles=off", play.Show("cornParticle"));
+		play.NoErrors();
+	}
+
+	[Fact]
 	public void ToasterToastsTheBreadAndPutsItOnTheTable()
 	{
 		Play play = Breakfast(3);
