@@ -333,7 +333,7 @@ public class TouchTools : MonoBehaviour {
 			if (StaticVariables.gamePlayNo == 2 && imageToMove.name != "movingGlassGp2") {
 				image.transform.parent.SetSiblingIndex (GameObject.Find ("SubGamePlays").transform.GetSiblingIndex () - 1);
 			} else if (imageToMove.name == "movingGlassGp2") {
-				image.transform.SetSiblingIndex (GameObject.Find ("SubGamePlays").transform.GetSiblingIndex () - 1);
+				imageToMove.transform.SetSiblingIndex (GameObject.Find ("SubGamePlays").transform.GetSiblingIndex () - 1);
 			}
 		}
 	}
@@ -418,6 +418,12 @@ public class TouchTools : MonoBehaviour {
 			StartCoroutine ("DisableImage", imageToMove.gameObject);
 		} else if (image.name == "tableCake" && image.tag != "NotMove") {
 			iTween.MoveTo (imageToMove, iTween.Hash ("position", new Vector3 (-279, -279, 0), "time", 0.25, "islocal", true));
+			StartCoroutine ("DisableImage", imageToMove.gameObject);
+
+		}  else if (image.name == "tableGlassGp2" && image.tag != "NotMove") {
+			// The copy now lies under slabGp2, so it goes back to the table glass's own place in
+			// world space.
+			iTween.MoveTo (imageToMove, iTween.Hash ("position", image.transform.position, "time", 0.25));
 			StartCoroutine ("DisableImage", imageToMove.gameObject);
 
 		}  else if (image.name == "tableOilJugGp2" && image.tag != "NotMove") {

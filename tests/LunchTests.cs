@@ -122,6 +122,20 @@ public class LunchTests
 	}
 
 	[Fact]
+	public void TableGlassShowsAgainWhenItsCopyIsDropped()
+	{
+		Play play = Lunch(1);
+		string atRest = play.Show("tableGlassGp2");
+		play.Do("drag tableGlassGp2 0 150");
+		Assert.Contains("image=off", play.Show("tableGlassGp2"));
+		play.Do("wait 0.5");
+		Assert.Equal(atRest, play.Show("tableGlassGp2"));
+		Assert.Contains("pos=(-150, -250, 0)", play.Show("movingGlassGp2"));
+		Assert.Contains("image=off", play.Show("movingGlassGp2"));
+		play.NoErrors();
+	}
+
+	[Fact]
 	public void NuggetsTakeTheFirstPanSlotBeforeTheSecond()
 	{
 		Play play = Lunch(1);

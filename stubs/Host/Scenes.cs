@@ -413,6 +413,9 @@ static class Scenes
 		Make("berryParticles", 0, 60, "p", play.strawberryTable);
 		play.cakeTable = Make("tableCake", -279, -279, "idn");
 		Copy("movingCake");
+		// A glass that no recipe frees or locks, so it starts free: its copy is dragged and comes back.
+		Make("tableGlassGp2", -150, -250, "id");
+		Copy("movingGlassGp2");
 	}
 
 	static readonly string[] Utensils = { "Jug", "Glass2", "Pan", "Plate1", "Plate2", "Spoon2", "Cup1", "Cup2", "Glass1", "Spoon1" };
