@@ -447,6 +447,10 @@ public class TouchTools : MonoBehaviour {
 			imageToMove.transform.parent = GameObject.Find ("panBacon").transform;
 			iTween.MoveTo (imageToMove, iTween.Hash ("position", new Vector3 (0, 0, 0), "time", 0.25, "islocal", true));
 
+		} else if (image.name == "panBeansDone" && image.tag != "NotMove") {
+			imageToMove.transform.parent = GameObject.Find ("panBeans").transform;
+			iTween.MoveTo (imageToMove, iTween.Hash ("position", new Vector3 (0, 0, 0), "time", 0.25, "islocal", true));
+
 		} else if (image.name == "jug" && image.tag != "NotMove") {
 			iTween.MoveTo (imageToMove, iTween.Hash ("position", new Vector3 (266, -131, 0), "time", 0.25, "islocal", true));
 
