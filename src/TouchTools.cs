@@ -318,10 +318,10 @@ public class TouchTools : MonoBehaviour {
 					imageToMove.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 10));
 					if (image.transform.position.x < StaticVariables.lastXvalue) {
 						StaticVariables.localRotValue++;
-						imageToMove.transform.localRotation = Quaternion.Euler (0, 0, imageToMove.transform.localRotation.z + StaticVariables.localRotValue);
+						imageToMove.transform.localRotation = Quaternion.Euler (0, 0, StaticVariables.localRotValue);
 					} else if (image.transform.position.x > StaticVariables.lastXvalue) {
 						StaticVariables.localRotValue--;
-						imageToMove.transform.localRotation = Quaternion.Euler (0, 0, imageToMove.transform.localRotation.z + StaticVariables.localRotValue);
+						imageToMove.transform.localRotation = Quaternion.Euler (0, 0, StaticVariables.localRotValue);
 					}
 				}
 			}
