@@ -849,6 +849,7 @@ public class TouchTools : MonoBehaviour {
 	/// the table.
 	/// </summary>
 	public void juiceDoneButtonClick(){
+		GameObject.Find ("juiceDoneButton").GetComponent<Button> ().interactable = false;
 		GameObject.Find ("juiceGlass").GetComponent<Image> ().sprite = Resources.Load <Sprite> ("Juicer_screen/glass_" + slabJuiceGlass);
 		GameObject.Find ("juiceGlass").GetComponent<Image> ().enabled = true;
 		StartCoroutine ("FadePanleAnimationBack");

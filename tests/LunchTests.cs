@@ -74,7 +74,9 @@ public class LunchTests
 		Assert.Contains("image=off", play.Show("juiceImage"));
 		Assert.Contains("interactable=on", play.Show("juice_3"));
 		Assert.Contains("interactable=off", play.Show("juiceDoneButton"));
-		play.Do("tap juice_3", "wait 4.5", "tap juiceDoneButton", "wait 2");
+		int coins = Play.Pref("TotalCoins");
+		Assert.DoesNotContain("log: Complete", play.Do("tap juice_3", "wait 4.5", "tap juiceDoneButton", "wait 0.3", "tap juiceDoneButton", "wait 2"));
+		Assert.Equal(coins + 5, Play.Pref("TotalCoins"));
 		Assert.Contains("image=on sprite=glass_3 ", play.Show("juiceGlass"));
 		Assert.Contains("active=off", play.Show("JuicePanel"));
 		Assert.Contains("interactable=on", play.Show("tableCoffeeMachine"));
