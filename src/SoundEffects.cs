@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public class SoundEffects : MonoBehaviour {
 
@@ -18,9 +19,15 @@ public class SoundEffects : MonoBehaviour {
 
     public void audioClipSound(int no,float delay)
     {
-        number = no;
-      Invoke("audioplaysound", delay);
+      StartCoroutine(audioplaysoundAfter(no, delay));
 
+    }
+    // Each request keeps its own clip number until its delay is over.
+    IEnumerator audioplaysoundAfter(int no, float delay)
+    {
+        yield return new WaitForSeconds(delay);
+        number = no;
+        audioplaysound();
     }
   public   void audioplaysound()
     {
