@@ -806,9 +806,8 @@ public partial class CollisionDetect : MonoBehaviour {
 			// and 123 stays "123".
 			PlayerPrefs.SetInt ("TotalGems", PlayerPrefs.GetInt ("TotalGems") + 1);
 			GameObject.Find ("diamondQuantity").GetComponent <Text> ().text = string.Format ("{0:00}", PlayerPrefs.GetInt ("TotalGems"));
-			// All utensils are untagged so the next dirty item can go to the sink. This also
-			// unlocks pieces already in the basket, but their own tag is reset to "NotMove" before
-			// the loop, and the loop then overwrites it.
+			// The dirty utensils left in Utensils are untagged so the next one can go to the sink.
+			// The washed piece now lies under the basket, so it keeps its "NotMove" tag.
 			for (int i = 0; i < GameObject.Find ("Utensils").transform.childCount; i++) {
 				GameObject.Find ("Utensils").transform.GetChild (i).tag = "Untagged";
 			}
