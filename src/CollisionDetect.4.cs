@@ -36,13 +36,14 @@ public partial class CollisionDetect : MonoBehaviour
 	IEnumerator TimerAnimation(GameObject image)
 	{
 		yield return new WaitForSeconds(0.5f);
-		// A new TweenScale is added on every run; the later GetComponent calls and the reverse in
-		// TimerFillingAnimation act on the first one found.
-		image.AddComponent<TweenScale>();
+		// The timer keeps a single TweenScale; a later run plays it forward again after the reverse
+		// in TimerFillingAnimation.
+		if (image.GetComponent<TweenScale> () == null)
+			image.AddComponent<TweenScale>();
 		image.GetComponent<TweenScale> ().from = new Vector3 (0f, 0f, 0f);
 		image.GetComponent<TweenScale> ().to = new Vector3 (.5f, .5f, .5f);
 		image.GetComponent<TweenScale> ().duration = .5f;
-		image.GetComponent<TweenScale> ().enabled = true;
+		image.GetComponent<TweenScale> ().PlayForward ();
 		image.GetComponent<TweenScale> ().method = UITweener.Method.BounceIn;
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("cookingParticles1").GetComponent<ParticleSystem>().Play();

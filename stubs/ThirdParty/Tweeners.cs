@@ -1,7 +1,8 @@
 // Stand-in for the third-party UGUI tweener scripts (UITweener, TweenPosition, TweenRotation,
 // TweenScale) and EasyTween. A tweener plays from "from" to "to" over "duration" after "delay"
-// while enabled, once or ping-pong; PlayReverse plays it back to "from"; finished callbacks run
-// when a play ends. Positions, rotations and scales are applied to the local transform.
+// while enabled, once or ping-pong; PlayForward plays it on to "to", PlayReverse back to "from";
+// finished callbacks run when a play ends. Positions, rotations and scales are applied to the
+// local transform.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -21,6 +22,13 @@ public abstract class UITweener : MonoBehaviour
 	int direction = 1;
 
 	public void AddOnFinished(Action callback) { finished.Add(callback); }
+
+	/// <summary>Plays from where the tween stands on to "to".</summary>
+	public void PlayForward()
+	{
+		direction = 1;
+		enabled = true;
+	}
 
 	/// <summary>Plays from where the tween stands back to "from".</summary>
 	public void PlayReverse()
