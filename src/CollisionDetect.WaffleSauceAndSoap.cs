@@ -12,11 +12,11 @@ public partial class CollisionDetect : MonoBehaviour
 	IEnumerator CloseBucketAnimation(GameObject image)
 	{
 		yield return new WaitForSeconds(0.5f);
-		image.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/waffleImages/waffle_machine_sprite_2") as Sprite;
+		image.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/waffleImages/waffle_machine_sprite_2");
 		yield return new WaitForSeconds(0.5f);
-		image.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/waffleImages/waffle_machine_sprite_3") as Sprite;
+		image.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/waffleImages/waffle_machine_sprite_3");
 		yield return new WaitForSeconds(0.5f);
-		GameObject.Find("rawCream").GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/final_waffle") as Sprite;
+		GameObject.Find("rawCream").GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/final_waffle");
 		StartCoroutine("TimerAnimation", GameObject.Find("timer").gameObject);
 	}
 	/// <summary>
@@ -26,10 +26,10 @@ public partial class CollisionDetect : MonoBehaviour
 	IEnumerator OpenBucketAnimation(GameObject image)
 	{
 		yield return new WaitForSeconds(1f);
-		image.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/waffleImages/waffle_machine_sprite_2") as Sprite;
+		image.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/waffleImages/waffle_machine_sprite_2");
 		GameObject.Find("cookingParticles4").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(0.5f);
-		image.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/waffleImages/waffle_machine_sprite_1") as Sprite;
+		image.GetComponent<UnityEngine.UI.Image>().sprite = Resources.Load<Sprite>("Waffle_screen/waffleImages/waffle_machine_sprite_1");
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("GameObject").SendMessage("FadePanleAnimationBack");
 	}
