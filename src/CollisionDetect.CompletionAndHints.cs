@@ -3,7 +3,6 @@ using System.Collections;
 
 public partial class CollisionDetect : MonoBehaviour {
 
-	float tempLevel; 
 	float tempFillAmount;
 	float tempPercent;
 
@@ -33,7 +32,6 @@ public partial class CollisionDetect : MonoBehaviour {
 
 		if(StaticVariables.MainLevel==1){
 			//save StarsReward in category 1
-			tempLevel=1f/(StaticVariables.TimeArrayCategory1[StaticVariables.level-1]);
 			// The star count is saved only when it beats the stored value, so a replay never
 			// lowers a level's stars.
 			if(StaticVariables.SelectionScreenStarArray1[ StaticVariables.level-1]<StaticVariables.StarsReward)
@@ -46,7 +44,6 @@ public partial class CollisionDetect : MonoBehaviour {
 		}
 		else if(StaticVariables.MainLevel==2){
 			//save StarsReward in category 2
-			tempLevel=1f/(StaticVariables.TimeArrayCategory2[StaticVariables.level-1]);
 			if(StaticVariables.SelectionScreenStarArray2[ StaticVariables.level-1]<StaticVariables.StarsReward)
 			{
 				StaticVariables.SelectionScreenStarArray2[ StaticVariables.level-1]=StaticVariables.StarsReward;

@@ -9,8 +9,6 @@ using System.Text.RegularExpressions;//Regular Expression을 이용하기 위해
 
 public partial class CollisionDetect : MonoBehaviour
 {
-    float tempFinalTime;
-
     // Use this for initialization
     void Start()
     {
