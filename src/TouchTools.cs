@@ -30,9 +30,9 @@ public class TouchTools : MonoBehaviour {
 	/// </summary>
 	private int coffeeImageValue= 2;
 	/// <summary>
-	/// While true, the next tap click starts the water. While false, it stops it.
+	/// True while the water is off, so the next tap click starts it; while false, it stops it.
 	/// </summary>
-	private bool isTapOpen = true;
+	private bool isTapClosed = true;
 	private int count;
 
 
@@ -862,8 +862,8 @@ public class TouchTools : MonoBehaviour {
 	/// </summary>
 	public void waterTapClicked(GameObject image){
 		print ("Robin");
-		if (isTapOpen) {
-			isTapOpen = false;
+		if (isTapClosed) {
+			isTapClosed = false;
 			GameObject.Find ("showerParticles").GetComponent<ParticleSystem> ().Play ();
 			StartCoroutine ("WaterTapAnimation", GameObject.Find ("waterTap").gameObject);
 			GameObject.Find ("mainArrowHint2").GetComponent<Image> ().enabled = false;
@@ -871,8 +871,8 @@ public class TouchTools : MonoBehaviour {
 			if (StaticVariables.sinkWithCollide) {
 				StartCoroutine ("ScaleOutBubbleAnimation");
 			}
-		} else if (!isTapOpen) {
-			isTapOpen = true;
+		} else if (!isTapClosed) {
+			isTapClosed = true;
 			GameObject.Find ("showerParticles").GetComponent<ParticleSystem> ().Stop ();
 			StartCoroutine ("WaterTapAnimation", GameObject.Find ("waterTap").gameObject);
 			GameObject.Find ("mainArrowHint2").GetComponent<Image> ().enabled = false;
