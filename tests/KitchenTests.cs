@@ -5,8 +5,6 @@ using Xunit;
 
 public class KitchenTests
 {
-	static readonly int[] Times = { 125, 155, 120, 185, 150, 188, 160, 180, 190, 200 };
-
 	/// <summary>A breakfast level opened from the level list of a saved game rich enough for it.</summary>
 	static Play Breakfast(int level)
 	{
@@ -45,7 +43,7 @@ public class KitchenTests
 		Assert.Matches("sprite=char_[12]_smile_", face);
 		play.Do("wait 9.95");
 		Assert.NotEqual(face, play.Show("Character"));
-		Assert.InRange(Fill(play), 1 - 10f / Times[level - 1] - 0.001f, 1 - 10f / Times[level - 1] + 0.001f);
+		Assert.InRange(Fill(play), 1 - 10f / StaticVariables.TimeArrayCategory1[level - 1] - 0.001f, 1 - 10f / StaticVariables.TimeArrayCategory1[level - 1] + 0.001f);
 		play.NoErrors();
 	}
 

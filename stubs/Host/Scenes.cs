@@ -231,9 +231,9 @@ static class Scenes
 		tools.FadePanel = Make("FadePanel", 0, 0, "h");
 		Popups(selection);
 		// The category buttons are not shown in a kitchen; SelectionScript only needs them there.
-		GameObject unused = Make("CategoryButtons", 0, 0);
-		unused.SetActive(false);
-		Categories(selection, unused);
+		GameObject categoryButtons = Make("CategoryButtons", 0, 0);
+		categoryButtons.SetActive(false);
+		Categories(selection, categoryButtons);
 		Click("tableCoffeeMachine", tools.coffeeMachineClicked);
 		play.coffeeMachine = made["tableCoffeeMachine"];
 		made["tableCoffeeMachine"].GetComponent<Button>().interactable = false;
@@ -248,7 +248,7 @@ static class Scenes
 		tools.SubGamePlay = sub;
 		tools.Gameplay = new GameObject[4];
 		string[] names = { "ToasterPanel", "CoffeePanel", "JuicePanel", "WafflePanel" };
-		for (int i = 0; i < 4; i++)
+		for (int i = 0; i < names.Length; i++)
 		{
 			tools.Gameplay[i] = Make(names[i], 0, 0, "i", sub);
 			tools.Gameplay[i].SetActive(false);
